@@ -194,11 +194,11 @@ namespace NetSpeed
             stats = oInterface.GetIPv4Statistics();
 
             // difference since previous refresh
-            int iBytesSend = (int)(stats.BytesSent - lngBytesSend) / 1024;
+            int iBytesSend = (int)((stats.BytesSent - lngBytesSend) / 1024);
             // Bytes since the last tick, over 1024; with a 1000 ms interval this is KB/s, e.g.
             // 2,048,000 more bytes gives 2000. Baselines start at zero, so the first tick shows
             // the running total.
-            int iBytesReceived = (int)(stats.BytesReceived - lngBytesReceived) / 1024;
+            int iBytesReceived = (int)((stats.BytesReceived - lngBytesReceived) / 1024);
 
             // network speed
             lblSpeed.Text = (oInterface.Speed / 1000000).ToString() + " Mbps";
