@@ -22,22 +22,22 @@ namespace NetSpeed.Properties
 
         internal static Bitmap button_green
         {
-            get { return (Bitmap)ResourceManager.GetObject("button_green", null); }
+            get { return (Bitmap)ResourceManager.GetObject("button_green"); }
         }
 
         internal static Bitmap button_red
         {
-            get { return (Bitmap)ResourceManager.GetObject("button_red", null); }
+            get { return (Bitmap)ResourceManager.GetObject("button_red"); }
         }
 
         internal static Bitmap Close
         {
-            get { return (Bitmap)ResourceManager.GetObject("Close", null); }
+            get { return (Bitmap)ResourceManager.GetObject("Close"); }
         }
 
         internal static Bitmap Refresh
         {
-            get { return (Bitmap)ResourceManager.GetObject("Refresh", null); }
+            get { return (Bitmap)ResourceManager.GetObject("Refresh"); }
         }
     }
 }
