@@ -118,11 +118,12 @@ namespace NetSpeed
         // select by ID
         void SelectInterface(int iId)
         {
+            NetworkInterface[] aInterfaces = NetworkInterface.GetAllNetworkInterfaces();
             // check if Id exists
-            if (null != NetworkInterface.GetAllNetworkInterfaces()[iId])
+            if (iId < aInterfaces.Length && null != aInterfaces[iId])
             {
                 // get interface by id
-                oInterface = NetworkInterface.GetAllNetworkInterfaces()[iId];
+                oInterface = aInterfaces[iId];
 
                 // select interface
                 SelectInterface();
@@ -151,11 +152,14 @@ namespace NetSpeed
                     lblName.Text += "\r" + oInterface.GetIPProperties().UnicastAddresses[1].IPv4Mask.ToString();
                 }
             }
-            else
+            else if (0 < oInterface.GetIPProperties().UnicastAddresses.Count)
             {
                 // show address
                 lblName.Text += "\r" + oInterface.GetIPProperties().UnicastAddresses[0].Address.ToString();
             }
+            // count from this adapter's current totals
+            lngBytesSend = oInterface.GetIPv4Statistics().BytesSent;
+            lngBytesReceived = oInterface.GetIPv4Statistics().BytesReceived;
             // enable main timer
             timerMain.Start();
 
@@ -196,8 +200,8 @@ namespace NetSpeed
             // difference since previous refresh
             int iBytesSend = (int)((stats.BytesSent - lngBytesSend) / 1024);
             // Bytes since the last tick, over 1024; with a 1000 ms interval this is KB/s, e.g.
-            // 2,048,000 more bytes gives 2000. Baselines start at zero, so the first tick shows
-            // the running total.
+            // 2,048,000 more bytes gives 2000. IsUp sets the baselines, so the first tick counts
+            // from the moment the adapter was chosen.
             int iBytesReceived = (int)((stats.BytesReceived - lngBytesReceived) / 1024);
 
             // network speed

@@ -3,7 +3,9 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.NetworkInformation;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -38,6 +40,18 @@ namespace NetSpeed.Tests
             string[] lines = Text(window, "lblName").Split('\r');
             Assert.Equal(up.Name, lines[0]);
             Assert.Contains(lines[1], up.GetIPProperties().UnicastAddresses.Select(a => a.Address.ToString()));
+        }
+
+        // Sends 8 KB out through the Up adapter, to its gateway's discard port.
+        static void Send()
+        {
+            using (UdpClient udp = new UdpClient())
+            {
+                for (int i = 0; i < 8; i++)
+                {
+                    udp.Send(new byte[1024], 1024, new IPEndPoint(up.GetIPProperties().GatewayAddresses[0].Address, 9));
+                }
+            }
         }
 
         // Pumps the form's messages until its own timer has written UL again.
@@ -84,29 +98,36 @@ namespace NetSpeed.Tests
                 AssertShowsUpAdapter(window);
                 Assert.True(notify.Enabled);
                 Assert.Equal(new Size(267, 210), window.ClientSize);
+
+                // An item whose adapter is gone since the menu was built changes nothing.
+                ToolStripItem last = Interfaces(window).DropDownItems[listed.Length - 1];
+                last.Tag = NetworkInterface.GetAllNetworkInterfaces().Length;
+                last.PerformClick();
+                AssertShowsUpAdapter(window);
             }
         }
 
         [Fact]
         public void EachTickShowsSpeedPacketsAndKilobytesSinceThePrevious()
         {
+            long sent = up.GetIPv4Statistics().BytesSent, received = up.GetIPv4Statistics().BytesReceived;
             using (MainWindow window = new MainWindow())
             {
-                IPv4InterfaceStatistics before = up.GetIPv4Statistics();
-                long sent = before.BytesSent, received = before.BytesReceived, packets = before.UnicastPacketsSent;
+                long chosen = up.GetIPv4Statistics().BytesSent;
+                Send();
+                long middle = up.GetIPv4Statistics().BytesSent, packets = up.GetIPv4Statistics().UnicastPacketsSent;
                 Tick(window);
-                IPv4InterfaceStatistics after = up.GetIPv4Statistics();
+                long after = up.GetIPv4Statistics().BytesSent;
 
                 Assert.Equal((up.Speed / 1000000) + " Mbps", Text(window, "lblSpeed"));
-                Assert.InRange(long.Parse(Text(window, "lblSr").Split('/')[0]), packets, after.UnicastPacketsSent);
-                // The first tick counts from zero.
-                Assert.InRange(Kilobytes(window, "lblUl"), sent / 1024, after.BytesSent / 1024);
-                Assert.InRange(Kilobytes(window, "lblDl"), received / 1024, after.BytesReceived / 1024);
+                Assert.InRange(long.Parse(Text(window, "lblSr").Split('/')[0]), packets, up.GetIPv4Statistics().UnicastPacketsSent);
+                // The first tick counts from the moment the adapter was chosen.
+                Assert.InRange(Kilobytes(window, "lblUl"), (middle - chosen) / 1024, (after - sent) / 1024);
+                Assert.InRange(Kilobytes(window, "lblDl"), 0, (up.GetIPv4Statistics().BytesReceived - received) / 1024);
 
                 Tick(window);
-                after = up.GetIPv4Statistics();
-                Assert.InRange(Kilobytes(window, "lblUl"), 0, (after.BytesSent - sent) / 1024);
-                Assert.InRange(Kilobytes(window, "lblDl"), 0, (after.BytesReceived - received) / 1024);
+                Assert.InRange(Kilobytes(window, "lblUl"), 0, (up.GetIPv4Statistics().BytesSent - middle) / 1024);
+                Assert.InRange(Kilobytes(window, "lblDl"), 0, (up.GetIPv4Statistics().BytesReceived - received) / 1024);
             }
         }
 
@@ -119,6 +140,7 @@ namespace NetSpeed.Tests
                 using (MainWindow window = new MainWindow())
                 {
                     ((CheckBox)window.Controls["cbNotify"]).Checked = check;
+                    Send();
                     Tick(window);
                     NotifyIcon tray = (NotifyIcon)field.GetValue(window);
                     string expected = check ? "UL: " + Text(window, "lblUl") + "\nDL: " + Text(window, "lblDl") : "NetSpeed";
