@@ -23,11 +23,11 @@ namespace NetSpeed
 
         public MainWindow()
         {
-            // The designer enables timerMain; stopping it keeps Tick from reading oInterface
-            // before one is chosen.
             InitializeComponent();
 
             // disable main timer
+            // The designer enables timerMain; stopping it keeps Tick from reading oInterface
+            // before one is chosen.
             timerMain.Stop();
 
             // collect interfaces
@@ -183,8 +183,8 @@ namespace NetSpeed
             lblName.Text += "\rDown";
 
             // disable notify
-            cbNotify.Checked = false;
             // Unchecked first so no balloon shows while down.
+            cbNotify.Checked = false;
             cbNotify.Enabled = false;
             // Height 80 cuts off everything from the statistics rows down.
             this.ClientSize = new Size(267, 80);
@@ -198,15 +198,15 @@ namespace NetSpeed
             stats = oInterface.GetIPv4Statistics();
 
             // difference since previous refresh
-            int iBytesSend = (int)((stats.BytesSent - lngBytesSend) / 1024);
             // Bytes since the last tick, over 1024; with a 1000 ms interval this is KB/s, e.g.
             // 2,048,000 more bytes gives 2000. IsUp sets the baselines, so the first tick counts
             // from the moment the adapter was chosen.
+            int iBytesSend = (int)((stats.BytesSent - lngBytesSend) / 1024);
             int iBytesReceived = (int)((stats.BytesReceived - lngBytesReceived) / 1024);
 
             // network speed
-            lblSpeed.Text = (oInterface.Speed / 1000000).ToString() + " Mbps";
             // Speed is in bits per second; 1,000,000,000 shows as 1000 Mbps.
+            lblSpeed.Text = (oInterface.Speed / 1000000).ToString() + " Mbps";
             lblSr.Text = stats.UnicastPacketsSent.ToString() + "/" + stats.UnicastPacketsReceived.ToString();
 
             // display speeds
@@ -214,8 +214,8 @@ namespace NetSpeed
             lblDl.Text = iBytesReceived.ToString() + " KB/s";
 
             // update
-            lngBytesSend = stats.BytesSent;
             // Baseline for the next tick's difference.
+            lngBytesSend = stats.BytesSent;
             lngBytesReceived = stats.BytesReceived;
 
             // notify if activity
